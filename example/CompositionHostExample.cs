@@ -87,8 +87,8 @@ public static class CompositionHostExample
         IDictionary<string, IEnumerable<nint>> index = CachingStub0.GetCatalogIndex();
         foreach (string contractName in args.Length > 0 ? args : index.Keys)
         {
-            List<ComposablePartDefinition> parts = BuildParts(index, contractName).ToList();
-            if (parts.Count == 0)
+            IEnumerable<ComposablePartDefinition> parts = BuildParts(index, contractName);
+            if (!parts.Any())
             {
                 Console.WriteLine("No part exports " + contractName);
                 continue;
