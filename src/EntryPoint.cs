@@ -1,5 +1,3 @@
-using System.ComponentModel.Composition.Primitives;
-
 public static class EntryPoint
 {
         /// <summary>

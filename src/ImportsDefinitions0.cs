@@ -1,7 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.ComponentModel.Composition;
-using System.Reflection;
 using System.ComponentModel.Composition.Primitives;
 
 /// <summary>
