@@ -10,7 +10,7 @@ internal static class ImportsDefinitions0
 	/// Builds the import definitions of the given part from cached data rather than by reflection
 	/// over the part's type.
 	/// </summary>
-	internal static IEnumerable<ImportDefinition> ai(ComposablePartDefinition partDefinition)
+	internal static IEnumerable<ImportDefinition> UserPreferencesProviderImports(ComposablePartDefinition partDefinition)
 	{
 		// The part has one import, keyed by its contract name and required type identity, both the
 		// composition host interface. Its two accessors are given by metadata token in one

@@ -337,13 +337,14 @@ public static class PartDefinitions0
     }
 
     /// <summary>
-    /// This is the only part here with a non-zero imports pointer. ImportsDefinitions0.ai must take
-    /// a ComposablePartDefinition and return IEnumerable&lt;ImportDefinition&gt; to match the cast.
+    /// This is the only part here with a non-zero imports pointer.
+    /// ImportsDefinitions0.UserPreferencesProviderImports must take a ComposablePartDefinition and
+    /// return IEnumerable&lt;ImportDefinition&gt; to match the cast.
     /// </summary>
     public static unsafe ComposablePartDefinition UserPreferencesProviderPart()
     {
         return CachingStub0.CreatePartDefinition(StandardDictionaryGeneratorStub.Create("PartType", 33554448),
-            (nint)(delegate*<ComposablePartDefinition, IEnumerable<ImportDefinition>>)&ImportsDefinitions0.ai,
+            (nint)(delegate*<ComposablePartDefinition, IEnumerable<ImportDefinition>>)&ImportsDefinitions0.UserPreferencesProviderImports,
             (nint)(delegate*<ComposablePartDefinition, IEnumerable<ExportDefinition>>)&ExportsDefinitions0.UserPreferencesProviderExports);
     }
 }
