@@ -125,10 +125,6 @@ internal abstract class StandardDictionaryGeneratorStub
         dictionary.Add(key9, value9);
         return dictionary;
     }
-
-    public StandardDictionaryGeneratorStub()
-    {
-    }
 }
 
 public static class CachingStub0
